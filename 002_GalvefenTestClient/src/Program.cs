@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace GalvefenTestClient
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [MTAThread]
+        static void Main()
+        {
+            // Blocks until the main form closes and then the process ends.
+            Application.Run(new Form1());
+        }
+    }
+}
