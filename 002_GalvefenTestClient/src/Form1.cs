@@ -1,10 +1,17 @@
 using System;
+using System.Configuration;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace GalvefenTestClient
 {
     public partial class Form1 : Form
     {
+        // Read before the first proxy is made: under a test host, Mono's web services swap the
+        // configuration system and the program's appSettings are no longer seen.
+        private static readonly string serviceGalvefenUrl = ConfigurationManager.AppSettings["ServiceGalvefenUrl"];
+
         private CheckItemGPIO checkItemGPIO;
 
         public Form1()
@@ -28,6 +35,23 @@ namespace GalvefenTestClient
             if (checkItemGPIO.eTestOrder == EnumTestOrder.Fail)
             {
                 timer1.Stop();
+            }
+        }
+
+        private void button_Server_Click(object sender, EventArgs e)
+        {
+            string macOutput, errMsg;
+            string seed = Guid.NewGuid().ToString();
+            byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(seed + textBox_MacInput.Text));
+
+            using (ServiceGalvefen.ServiceGalvefen service = new ServiceGalvefen.ServiceGalvefen())
+            {
+                service.Url = serviceGalvefenUrl;
+                string hello = service.HelloWorld();
+                DateTime now = service.GetNowDateTimeUtc().ToUniversalTime();
+                bool allowed = service.IsAllowedZone();
+                bool bMac = service.GetMacAddress(seed, textBox_MacInput.Text, hash, out macOutput, out errMsg);
+                label_ServerResult.Text = string.Format("{0}\r\n{1:yyyy-MM-dd HH:mm:ss} UTC\r\nAllowed zone: {2}\r\n{3}", hello, now, allowed, (bMac) ? (macOutput) : (errMsg));
             }
         }
 
