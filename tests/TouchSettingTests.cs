@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -140,6 +141,34 @@ namespace Tests
             Assert.Null(Get(Machine, TouchKit, "Dll"));
             Assert.Equal("1", Get(User, ChipTouch, "ManualDetect"));
             Assert.Equal("1", Get(User, ChipTouch, "chipType"));
+        }
+
+        [Fact]
+        public void AComPortChangeAloneKeepsTheCalibration()
+        {
+            // Without MONO_IOMAP the program's \Windows\ paths name files in the current folder.
+            string[] dlls = { "\\Windows\\TouchKit.dll", "\\Windows\\Touchs.dll", "\\Windows\\UsbTouch.dll", "\\Windows\\Touchp.dll" };
+            Set(Machine, Touch, "DriverName", "Touchs.dll");
+            Set(Machine, Touch, "CalibrationData", "1731,1765 1731,242 299,244 320,1751");
+            Set(Machine, Touch, "OldCalData", "2052,2019 867,3189 868,854 3223,840 3233,3184");
+            Set(Machine, TouchKit, "Context", "3");
+            try
+            {
+                foreach (string dll in dlls) File.WriteAllText(dll, "");
+                using (var form = Open())
+                {
+                    Find<NumericUpDown>(form, "numericUpDown_ComPort").Value = 4;
+                    Find<Button>(form, "button_TouchSetAndReset").PerformClick();
+                }
+            }
+            finally
+            {
+                foreach (string dll in dlls) File.Delete(dll);
+            }
+            Assert.Equal("4", Get(Machine, TouchKit, "Context"));
+            Assert.Equal("Touchs.dll", Get(Machine, Touch, "DriverName"));
+            Assert.Equal("1731,1765 1731,242 299,244 320,1751", Get(Machine, Touch, "CalibrationData"));
+            Assert.Equal("2052,2019 867,3189 868,854 3223,840 3233,3184", Get(Machine, Touch, "OldCalData"));
         }
 
         [Fact]

@@ -239,31 +239,35 @@ namespace TouchSetting
 			
 			RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "DriverName", strDLLName);
 			
-			// 캘리브레이션 값을 레지스트리 값에서 읽는다.
-			strOldValue = RegistryTool.LoadConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "OldCalData", "");
-			
-			strNewValue = RegistryTool.LoadConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "CalibrationData", "");
-
-			// The calibration values are swapped: CalibrationData gets the saved OldCalData, and
-			// OldCalData gets the current data. For example, with CalibrationData = A and
-			// OldCalData = B, the result is CalibrationData = B and OldCalData = A. When
-			// OldCalData is empty, a fixed default for external touch or for the chip is used
-			// instead.
-			if (strOldValue == "")
+			// The calibration is swapped only when the driver changes. A COM port change alone
+			// keeps the current device and its calibration.
+			if( (bExTouchDataOldValue != checkBox_UseUSB_Touch.Checked) || (checkBox_UseUSB_Touch.Checked && (nExTouchOldType != ((radioButton_RS232C_Touch.Checked) ? (1) : (0)))) )
 			{
-				strOldValue = ((checkBox_UseUSB_Touch.Checked) ? ("1731,1765 1731,242 299,244 320,1751") : ("2052,2019 867,3189 868,854 3223,840 3233,3184"));
+				// 캘리브레이션 값을 레지스트리 값에서 읽는다.
+				strOldValue = RegistryTool.LoadConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "OldCalData", "");
+			
+				strNewValue = RegistryTool.LoadConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "CalibrationData", "");
+
+				// The calibration values are swapped: CalibrationData gets the saved OldCalData, and
+				// OldCalData gets the current data. For example, with CalibrationData = A and
+				// OldCalData = B, the result is CalibrationData = B and OldCalData = A. When
+				// OldCalData is empty, a fixed default for external touch or for the chip is used
+				// instead.
+				if (strOldValue == "")
+				{
+					strOldValue = ((checkBox_UseUSB_Touch.Checked) ? ("1731,1765 1731,242 299,244 320,1751") : ("2052,2019 867,3189 868,854 3223,840 3233,3184"));
+				}
+
+				RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "CalibrationData", strOldValue);
+			
+				// An empty current value is never copied into OldCalData, so the last non-empty set
+				// stays available.
+				if (strNewValue != "")
+				{
+					RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "OldCalData", strNewValue);
+				}
 			}
 
-			RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "CalibrationData", strOldValue);
-			
-			// An empty current value is never copied into OldCalData, so the last non-empty set
-			// stays available.
-			if (strNewValue != "")
-			{
-				RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "HARDWARE", "DEVICEMAP\\TOUCH", "OldCalData", strNewValue);
-			}
-
-			
 			if( checkBox_UseUSB_Touch.Checked && radioButton_RS232C_Touch.Checked )
 			{
 				// Context holds the COM port number, 1 to 6, read back in Form1_Load. Removing
