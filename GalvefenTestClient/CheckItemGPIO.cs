@@ -45,7 +45,7 @@ namespace GalvefenTestClient
             {
                 // nBit is reset to 0 in Start and the state leaves Order1 once it reaches 8, so
                 // the index stays within the eight masks.
-                data = (uint)BIT_MASK[nBit];
+                data = BIT_MASK[nBit];
                 Galvefen.IOControl.SetDioByte(0, data);
                 Galvefen.IOControl.GetDio(1, ref data2);
                 // Each written byte sets one bit high, so the loop-back must read its complement

@@ -173,7 +173,6 @@ namespace TouchSetting
 			string strDLLName;
 			string strOldValue;
 			string strNewValue;
-			int value;
 
 			// Nothing is written when the checkbox and the USB/RS232C type are both unchanged. In
 			// that case USB type returns at once, and RS232C continues only if the COM port number
@@ -272,8 +271,7 @@ namespace TouchSetting
 			{
 				// Context holds the COM port number, 1 to 6, read back in Form1_Load. Removing
 				// only the Dll value leaves Context in place.
-				value = Convert.ToInt32(numericUpDown_ComPort.Value);
-				RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "DRIVERS", "BuiltIn\\TouchKit1", "Context", value);
+				RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "DRIVERS", "BuiltIn\\TouchKit1", "Context", Convert.ToInt32(numericUpDown_ComPort.Value));
 				RegistryTool.SaveConfig(Microsoft.Win32.Registry.LocalMachine, "DRIVERS", "BuiltIn\\TouchKit1", "Dll", "TouchKit.dll");
 			}
 			else
