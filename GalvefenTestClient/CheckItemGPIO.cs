@@ -70,15 +70,15 @@ namespace GalvefenTestClient
             {
                 // The allowed window is 2000 plus or minus 100, so each of the four inputs must
                 // read from 1900 to 2000+100=2100 inclusive.
-                uint data3 = 0, max, min = 100;
+                uint data3 = 0, nominal, tolerance = 100;
                 for (int i = 0; i < 4; i++)
                 {
                     Galvefen.IOControl.GetAi(i, ref data3);
 
-                    max = 2000;
-                    if ((data3 < (max - min)) || (data3 > (max + min)))
+                    nominal = 2000;
+                    if ((data3 < (nominal - tolerance)) || (data3 > (nominal + tolerance)))
                     {
-                        this.sMessage = string.Format("GPIO Analog-{0} Error: val={1} {2}<=val<={3}", i, data3, max - min, max + min);
+                        this.sMessage = string.Format("GPIO Analog-{0} Error: val={1} {2}<=val<={3}", i, data3, nominal - tolerance, nominal + tolerance);
                         eTestOrder = EnumTestOrder.Fail;
                         // The first input out of range ends the check, so the inputs after it are
                         // not read on this tick.
